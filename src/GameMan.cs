@@ -1,0 +1,68 @@
+using System.Collections.Generic;
+using UnityEngine;
+
+/// <summary>
+/// Spawns track sections from a pooled list; only inactive entries are reused, and each new section
+/// sits 5300 units further along negative x.
+/// </summary>
+public class GameMan : MonoBehaviour {
+
+	public List<GameObject> selection;
+	public int xPos;
+
+	// Use this for initialization
+	void Start () {
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		if (Input.GetKeyDown(KeyCode.Space))
+			{
+				foreach(GameObject item in deactivePlaces(selection)){
+
+					Debug.Log(item.name);
+				}
+				
+			}
+	}
+
+	/// <summary>
+	/// Returns a new list of the entries whose own active flag is off; an empty input gives an
+	/// empty list.
+	/// </summary>
+	public List<GameObject> deactivePlaces(List<GameObject> myList){
+		List<GameObject> places = new List<GameObject>();
+		foreach(GameObject item in myList){
+
+			if (!item.activeSelf)
+				{
+					places.Add(item);
+
+				}
+			
+		}
+
+		return places;
+	}
+
+	public void InstPlace(){
+		
+				xPos = xPos-5300;
+				Debug.Log("XPOSS");
+				int tempInt = 0;
+
+				List<GameObject> tempArray = new List<GameObject>();
+				tempArray = deactivePlaces(selection);
+				// If every section is active the list is empty, Range returns 0 and the index
+				// below throws.
+				tempInt = UnityEngine.Random.Range(0, tempArray.Count);
+				Debug.Log("TEMP ACT: " + tempArray[tempInt].name);
+
+				// Looks the entry up again by name, so duplicate names pick the first match.
+				GameObject tempObj = selection.Find(obj=> obj.name == tempArray[tempInt].name);
+				Debug.Log("PLACE ACT: " + tempObj.name);
+				tempObj.SetActive(true);
+				tempObj.transform.position = new Vector3(xPos,0,354);
+
+	}
+}

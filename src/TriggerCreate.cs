@@ -1,0 +1,35 @@
+using UnityEngine;
+
+public class TriggerCreate : MonoBehaviour {
+	public GameObject prefab;
+	private int flag =1;
+
+	// Use this for initialization
+	void Start () {
+		
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		
+	}
+
+	void OnTriggerEnter(Collider other) {
+
+		if(other.gameObject.tag=="Player" && flag ==1){
+
+			// Places the copy 6001 units back on x; the rotation swaps the x and y components and
+			// sets w to zero.
+			Object test = Instantiate(prefab,
+			new Vector3(this.transform.position.x -6001, this.transform.position.y, this.transform.position.z),
+			new Quaternion(this.transform.rotation.y, this.transform.rotation.x, this.transform.rotation.z , 0));
+			flag = 0;
+			// The trigger removes itself, so each one creates at most one section.
+			Destroy(this.gameObject);
+		}
+	}
+
+	void OnTriggerExit(Collider other) {
+
+	}
+}
