@@ -109,9 +109,10 @@ public class ScriptTests {
 		pickup.SendMessage("OnTriggerEnter", player);
 		Assert.Null(GameObject.Find("Pickup"));
 
-		plane.AddComponent<TriggerDeactive>();
-		plane.SendMessage("OnTriggerEnter", player);
-		Assert.False(plane.activeSelf);
+		GameObject wall = new GameObject("Wall");
+		wall.AddComponent<TriggerDeactive>();
+		wall.SendMessage("OnTriggerEnter", player);
+		Assert.False(wall.activeSelf);
 	}
 
 	[Fact]
