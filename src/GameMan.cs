@@ -47,19 +47,18 @@ public class GameMan : MonoBehaviour {
 
 	public void InstPlace(){
 		
-				xPos = xPos-5300;
 				Debug.Log("XPOSS");
 				int tempInt = 0;
 
 				List<GameObject> tempArray = new List<GameObject>();
 				tempArray = deactivePlaces(selection);
-				// If every section is active the list is empty, Range returns 0 and the index
-				// below throws.
+				// With every section active there is none to place, and xPos stays.
+				if (tempArray.Count == 0) return;
+				xPos = xPos-5300;
 				tempInt = UnityEngine.Random.Range(0, tempArray.Count);
 				Debug.Log("TEMP ACT: " + tempArray[tempInt].name);
 
-				// Looks the entry up again by name, so duplicate names pick the first match.
-				GameObject tempObj = selection.Find(obj=> obj.name == tempArray[tempInt].name);
+				GameObject tempObj = tempArray[tempInt];
 				Debug.Log("PLACE ACT: " + tempObj.name);
 				tempObj.SetActive(true);
 				tempObj.transform.position = new Vector3(xPos,0,354);

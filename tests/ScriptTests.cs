@@ -60,7 +60,9 @@ public class ScriptTests {
 
 	[Fact]
 	public void TriggerActivePlacesOneSectionEachPass() {
-		List<GameObject> pool = Pool(false, false, false).selection;
+		GameMan gameMan = Pool(false, false, false);
+		List<GameObject> pool = gameMan.selection;
+		pool.ForEach(s => s.name = "Section");
 		GameObject trigger = new GameObject("Trigger");
 		trigger.AddComponent<TriggerActive>();
 		trigger.SendMessage("OnTriggerEnter", player);
@@ -76,6 +78,11 @@ public class ScriptTests {
 		trigger.SendMessage("OnTriggerExit", player);
 		trigger.SendMessage("OnTriggerEnter", new GameObject("Rock").AddComponent<Collider>());
 		Assert.Equal(2, pool.FindAll(s => s.activeSelf).Count);
+
+		trigger.SendMessage("OnTriggerEnter", player);
+		trigger.SendMessage("OnTriggerExit", player);
+		trigger.SendMessage("OnTriggerEnter", player);
+		Assert.Equal(-15900, gameMan.xPos);
 	}
 
 	[Fact]
