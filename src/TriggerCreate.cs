@@ -18,11 +18,10 @@ public class TriggerCreate : MonoBehaviour {
 
 		if(other.gameObject.tag=="Player" && flag ==1){
 
-			// Places the copy 6001 units back on x; the rotation swaps the x and y components and
-			// sets w to zero.
+			// Places the copy 6001 units back on x, turned as the trigger is.
 			Object test = Instantiate(prefab,
 			new Vector3(this.transform.position.x -6001, this.transform.position.y, this.transform.position.z),
-			new Quaternion(this.transform.rotation.y, this.transform.rotation.x, this.transform.rotation.z , 0));
+			this.transform.rotation);
 			flag = 0;
 			// The trigger removes itself, so each one creates at most one section.
 			Destroy(this.gameObject);

@@ -106,7 +106,7 @@ public class ScriptTests {
 		create.gameObject.SendMessage("OnTriggerEnter", player);
 		GameObject copy = GameObject.Find("Section(Clone)");
 		Assert.Equal(new Vector3(-5901, 2, 3), copy.transform.position);
-		Assert.Equal(new Quaternion(0.2f, 0.1f, 0.3f, 0), copy.transform.rotation);
+		Assert.Equal(new Quaternion(0.1f, 0.2f, 0.3f, 0.9f), copy.transform.rotation);
 		Assert.Null(GameObject.Find("Trigger"));
 
 		GameObject pickup = new GameObject("Pickup");
