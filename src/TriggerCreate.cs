@@ -19,7 +19,7 @@ public class TriggerCreate : MonoBehaviour {
 		if(other.gameObject.tag=="Player" && flag ==1){
 
 			// Places the copy 6001 units back on x, turned as the trigger is.
-			Object test = Instantiate(prefab,
+			Instantiate(prefab,
 			new Vector3(this.transform.position.x -6001, this.transform.position.y, this.transform.position.z),
 			this.transform.rotation);
 			flag = 0;
