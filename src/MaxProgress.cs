@@ -24,8 +24,7 @@ public class MaxProgress : MonoBehaviour {
 				float totalProgress = PlayerPrefs.GetFloat("TotalProgress");
 				// A negative stored total is reset to zero instead of being added to.
 				if(totalProgress >= 0){
-					float su = totalProgress + current;
-					PlayerPrefs.SetFloat("TotalProgress",su);
+					PlayerPrefs.SetFloat("TotalProgress",totalProgress + current);
 				}else{
 					PlayerPrefs.SetFloat("TotalProgress",0);
 				}
