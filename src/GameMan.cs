@@ -48,20 +48,19 @@ public class GameMan : MonoBehaviour {
 	public void InstPlace(){
 		
 				Debug.Log("XPOSS");
-				int tempInt = 0;
+				int index = 0;
 
-				List<GameObject> tempArray = new List<GameObject>();
-				tempArray = deactivePlaces(selection);
+				List<GameObject> places = deactivePlaces(selection);
 				// With every section active there is none to place, and xPos stays.
-				if (tempArray.Count == 0) return;
+				if (places.Count == 0) return;
 				xPos = xPos-5300;
-				tempInt = UnityEngine.Random.Range(0, tempArray.Count);
-				Debug.Log("TEMP ACT: " + tempArray[tempInt].name);
+				index = UnityEngine.Random.Range(0, places.Count);
+				Debug.Log("TEMP ACT: " + places[index].name);
 
-				GameObject tempObj = tempArray[tempInt];
-				Debug.Log("PLACE ACT: " + tempObj.name);
-				tempObj.SetActive(true);
-				tempObj.transform.position = new Vector3(xPos,0,354);
+				GameObject place = places[index];
+				Debug.Log("PLACE ACT: " + place.name);
+				place.SetActive(true);
+				place.transform.position = new Vector3(xPos,0,354);
 
 	}
 }
